@@ -730,7 +730,7 @@ namespace IFTTTUI
 
                     foreach (Rule rule in Constants.rules)
                     {
-                        if (rule.iftype && rule.trigger.Contains(p.Name))
+                        if (rule.iftype && rule.trigger.EndsWith(p.Name))
                         {
                             if(p.Value!=rule.pre_value)
                                 rule.edit = true;

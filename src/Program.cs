@@ -9,7 +9,7 @@ namespace IFTTTUI
         /// 应用程序的主入口点。
         /// </summary>
         [STAThread]
-        static void Main()
+        static void Main(string[] args)
         {
             // Any exception escaping startup or the message loop is caught here and dropped, and
             // the process then exits.
@@ -17,7 +17,12 @@ namespace IFTTTUI
             {
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
-                Application.Run(new start());
+                if (args.Length > 0 && args[0] == "UserUI")
+                    Application.Run(new UserUI());
+                else if (args.Length > 0 && args[0] == "UserStudy")
+                    Application.Run(new UserStudy());
+                else
+                    Application.Run(new start());
             }
             catch (Exception)
             {

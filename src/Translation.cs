@@ -6,6 +6,7 @@ using IFTTTUI.Automata;
 using System.Windows.Forms;
 using System.IO;
 using Newtonsoft.Json;
+using Transition = IFTTTUI.Model.Transition;
 
 namespace IFTTTUI
 {

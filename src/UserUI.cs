@@ -6,6 +6,7 @@ using System.Drawing;
 using IFTTTUI.Automata;
 using IFTTTUI.Model;
 using System.IO;
+using Transition = IFTTTUI.Model.Transition;
 namespace IFTTTUI
 {
     public partial class UserUI : Form
@@ -801,7 +802,7 @@ namespace IFTTTUI
                     {
                         if(r.iftype)
                         {
-                            if(r.trigger.Contains(p.Name))
+                            if(r.trigger.EndsWith(p.Name))
                             {
                                 if (p.Value != r.pre_value)
                                     r.edit = true;

@@ -1,0 +1,16 @@
+using System.Drawing;
+
+namespace IFTTTUI.Properties
+{
+    /// <summary>
+    /// The pictures of the windows. The floor plan of the house is a blank placeholder image,
+    /// embedded as Properties/floorplan.png.
+    /// </summary>
+    internal class Resources
+    {
+        internal static Bitmap b21c870187ae70a7277fb5f3
+        {
+            get { return new Bitmap(typeof(Resources).Assembly.GetManifestResourceStream("IFTTTUI.Properties.floorplan.png")); }
+        }
+    }
+}
