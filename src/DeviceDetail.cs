@@ -21,9 +21,10 @@ namespace IFTTTUI
             set
             {
                 device = value;
-                label1.Text = device.Name + "_" + device.SN;
                 if (device.deviceInfo != null)
                     label1.Text = device.deviceInfo.name + "  (SN " + device.SN + ")\n" + device.deviceInfo.description;
+                else
+                    label1.Text = device.Name + "_" + device.SN;
                 dataGridView1.Rows.Clear();
                 dataGridView2.Rows.Clear();
                 dataGridView3.Rows.Clear();

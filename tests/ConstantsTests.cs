@@ -13,7 +13,7 @@ namespace IFTTTUI.Tests
         /// <summary>
         /// The windows' call order on the test's scenario, up to the built automata.
         /// </summary>
-        public static void Load(string path)
+        internal static void Load(string path)
         {
             Constants.rules.Clear();
             Constants.automatas.Clear();
