@@ -1,5 +1,3 @@
-using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using Xunit;
@@ -35,8 +33,7 @@ namespace IFTTTUI.Tests
             Assert.False(Ui.Field<Button>(study, "button3").Enabled);
 
             // Closing the checker recorded its fix result in this run's result file.
-            XmlDocument doc = new XmlDocument();
-            doc.Load(Directory.GetFiles("results").OrderBy(f => File.GetLastWriteTime(f)).Last());
+            XmlDocument doc = XMLWriterTests.Newest();
             Assert.Equal("UserStudy", doc.DocumentElement.GetAttribute("window"));
             XmlElement fix = (XmlElement)doc.GetElementsByTagName("fix")[0];
             Assert.Equal("1", fix.GetAttribute("policy"));

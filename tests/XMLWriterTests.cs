@@ -14,7 +14,10 @@ namespace IFTTTUI.Tests
             Ui.Init();
         }
 
-        static XmlDocument Newest()
+        /// <summary>
+        /// The result file of the latest run of a study window.
+        /// </summary>
+        internal static XmlDocument Newest()
         {
             string file = Directory.GetFiles("results").OrderBy(f => File.GetLastWriteTime(f)).Last();
             XmlDocument doc = new XmlDocument();
