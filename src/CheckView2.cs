@@ -580,11 +580,11 @@ namespace IFTTTUI
             {
                 if (Constants.merge)
                 {
-                    // In merge mode every user-parameter rule on the same device and variable is
-                    // rewritten to this one parameter, and each takes this threshold as pre_value.
-                    // button12_Click skips rules whose trigger already names a parameter, so the
-                    // variable is added only once.
-                    if (r.iftype && r.sensor.device == rule.sensor.device && r.sensor.vname == rule.sensor.vname && r.user_para)
+                    // In merge mode every user-parameter rule on the same device and variable with
+                    // this threshold is rewritten to this one parameter, and each takes this
+                    // threshold as pre_value. button12_Click skips rules whose trigger already
+                    // names a parameter, so the variable is added only once.
+                    if (r.iftype && r.sensor.device == rule.sensor.device && r.sensor.vname == rule.sensor.vname && r.user_para && r.trigger.Split(new String[]{"<=",">=","==","<",">"}, StringSplitOptions.RemoveEmptyEntries)[0] == para.Value)
                     {
                         r.pre_value = para.Value;
                         // Replace swaps every occurrence of the threshold text, e.g. ">27" becomes
@@ -670,8 +670,8 @@ namespace IFTTTUI
 
                                 
                             // In merge mode, addPara on one rule has already rewritten every rule
-                            // on the same sensor variable to a "para_" name, so those rules are
-                            // skipped.
+                            // on the same sensor variable and threshold to a "para_" name, so
+                            // those rules are skipped.
                             if (Constants.rules[i].user_para && Constants.rules[i].trigger.Contains("para") == false)
                             {
                                 this.addPara(Constants.rules[i]);
@@ -736,7 +736,7 @@ namespace IFTTTUI
                                 rule.edit = true;
                             rule.trigger=rule.trigger.Replace(p.Name, p.Value);
                             ruleID = rule.ID;
-                            name = rule.sensor.device.Name;
+                            name = rule.sensor.device.Name + "_" + rule.sensor.device.SN;
 
                             if (!Constants.merge)
                             {
@@ -838,6 +838,9 @@ namespace IFTTTUI
             if (e.ColumnIndex == 4 && e.RowIndex >= 0)
             {
                 string v = dataGridView2.Rows[e.RowIndex].Cells["value"].Value.ToString();
+                // A cleared cell gets its threshold back, so the trigger keeps one.
+                if (v == "")
+                    dataGridView2.Rows[e.RowIndex].Cells["value"].Value = v = preValue;
                 ruleID = dataGridView2.Rows[e.RowIndex].Cells["ID"].Value.ToString();
                 // The Check button appears only when the value actually changed.
                 if (preValue != v)
@@ -859,6 +862,12 @@ namespace IFTTTUI
             {
                 // The cell text is captured before editing so CellEndEdit can find it in the
                 // trigger.
+                // A rule with no threshold has nothing to edit.
+                if (dataGridView2.Rows[e.RowIndex].Cells["value"].Value == null)
+                {
+                    e.Cancel = true;
+                    return;
+                }
                 ruleID = dataGridView2.Rows[e.RowIndex].Cells["ID"].Value.ToString();
                 preValue = dataGridView2.Rows[e.RowIndex].Cells["value"].Value.ToString();
             }
@@ -1075,6 +1084,9 @@ namespace IFTTTUI
             }
             else
             {                
+                // A sensor rule needs a threshold.
+                if (para == "")
+                    return;
                 // Each new rule on a sensor variable increments that sensor's count and copies it
                 // into the rule's own Sensor. addPara uses that count in non-merge parameter
                 // names.

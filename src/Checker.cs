@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Runtime;
+using System.Text.RegularExpressions;
 
 namespace IFTTTUI
 {
@@ -109,7 +110,9 @@ namespace IFTTTUI
         else
         {
           string Constraint = doFix(res);
-          Constraint = Constraint.Replace(" ", "").Replace("(", " ( ").Replace(")", " ) ").Replace("and", " and ").Replace("or", " or ");
+          // Whole-word "and" and "or" are marked before the spaces go, so a name holding them
+          // stays whole; each mark then becomes one space.
+          Constraint = Regex.Replace(Constraint, @"\b(and|or)\b", "\n$1\n").Replace(" ", "").Replace("(", " ( ").Replace(")", " ) ").Replace("\n", " ");
           if (Constraint == "false")
             return "error";
           // Constraints pile up across rounds, so each solver call must satisfy every earlier one.
@@ -188,8 +191,8 @@ namespace IFTTTUI
           string str2 = strArray[index].Substring(0, strArray[index].IndexOf(":"));
           string str3 = strArray[index].Substring(strArray[index].IndexOf("[") + 1, strArray[index].IndexOf("]") - strArray[index].IndexOf("[") - 1).Replace(",", "\t");
           // A parameter line looks like "p1: 5 in [0,10]" and becomes "p1\t0\t10\t5". The length
-          // leaves out the space before "in".
-          string str4 = strArray[index].Substring(strArray[index].IndexOf(":") + 1, strArray[index].IndexOf("in") - strArray[index].IndexOf(":") - 2).Trim();
+          // ends at the space before "in".
+          string str4 = strArray[index].Substring(strArray[index].IndexOf(":") + 1, strArray[index].IndexOf(" in ") - strArray[index].IndexOf(":") - 1).Trim();
           str1 = str2 + "\t" + str3 + "\t" + str4;
           list.Add(str1);
         }
@@ -211,12 +214,12 @@ namespace IFTTTUI
         string str3 = list[index].Split('\t')[1];
         for (int i = 0; i < strArray.Length; ++i)
         {
-          if (strArray[i].Contains(str2 + ":"))
+          if (strArray[i].StartsWith(str2 + ":"))
           {
             string str4 = strArray[i].Substring(0, strArray[i].IndexOf(":") + 1);
             // This keeps the text from the space before "in". With value 7, "p1: 5 in [0,10]"
             // becomes "p1:7 in [0,10]".
-            string str5 = strArray[i].Substring(strArray[i].IndexOf("in") - 1);
+            string str5 = strArray[i].Substring(strArray[i].IndexOf(" in "));
             strArray[i] = str4 + str3 + str5;
           }
         }

@@ -11,8 +11,8 @@ namespace IFTTTUI
         [STAThread]
         static void Main(string[] args)
         {
-            // Any exception escaping startup or the message loop is caught here and dropped, and
-            // the process then exits.
+            // Any exception escaping startup or the message loop is caught here and shown, and the
+            // process then exits.
             try
             {
                 Application.EnableVisualStyles();
@@ -24,8 +24,9 @@ namespace IFTTTUI
                 else
                     Application.Run(new start());
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                MessageBox.Show(e.ToString());
             }
         }
     }

@@ -57,8 +57,8 @@ namespace IFTTTUI
         }
 
         /// <summary>
-        /// Returns false only when all three files exist and redcsl is missing from the configured
-        /// folder. If any file is absent, it returns true. An empty redlog.txt throws at lines[0].
+        /// Returns true only when all three files exist and redcsl is in the configured folder. An
+        /// empty redlog.txt throws at lines[0].
         /// </summary>
         private bool checkEnv()
         {
@@ -75,7 +75,7 @@ namespace IFTTTUI
                     return false;
             }
             else
-                return true;
+                return false;
         }
 
         /// <summary>
@@ -254,7 +254,7 @@ namespace IFTTTUI
                 if (bathroom_label_list[j] == l)
                     return num;
             }
-            for (int k = 0; k < kitchen_label_list.Count; k++)
+            for (int k = 0; k < kitchen_label_list.Count - 1; k++)
             {
                 num++;
                 if (kitchen_label_list[k] == l)
@@ -266,7 +266,8 @@ namespace IFTTTUI
                 if (living_label_list[m] == l)
                     return num;
             }
-            return num;
+            // The last kitchen label is the ventilator rule, shown as 19 after the living room's.
+            return num + 1;
         }
 
         /// <summary>
@@ -398,13 +399,12 @@ namespace IFTTTUI
             // the grid and the bold state in step.
             if (no_button.Checked)
             {
-                int i = 0;
                 for (int j = fixData.Rows.Count-1; j >= 0; j--)
                 {
                     if (fixData.Rows[j].Cells[0].Value != null)
                     {
                         String ss = (String)fixData.Rows[j].Cells[0].Value;
-                        fixData.Rows.RemoveAt(i);
+                        fixData.Rows.RemoveAt(j);
 
                     }
                 }

@@ -236,7 +236,7 @@ namespace IFTTTUI
                             foreach (Transition t in Constants.devices[i].Transtions)
                             {
                                 Transition tmp = t;
-                                if (tmp.Name == rule.api && tmp.Signal)
+                                if (tmp.Name == rule.api)
                                 {
                                     signal = false;
                                     break;
@@ -277,8 +277,9 @@ namespace IFTTTUI
                     // the rule leaving Waiting.
                     d3.Label = rule.device + "_" + rule.api + "_" + rule.targetDevice + "_" + rule.taretAPI;
                     d3.Guard = reserver_trans.Trigger;
-                    d3.Reset = reserver_trans.Assignments;
-                    d3.Reset.Add(new Assignment("signal_t", "0"));
+                    d3.Reset = new List<Assignment>(reserver_trans.Assignments);
+                    if (reserver_trans.Signal)
+                        d3.Reset.Add(new Assignment("signal_t", "0"));
                     reserver_auto.Transiton.Add(d3);
 
 

@@ -568,10 +568,10 @@ namespace IFTTTUI
                 {
                     if(r.iftype)
                     {
-                        if(r.sensor.device ==rule.sensor.device&&r.sensor.vname==rule.sensor.vname&&r.user_para)
+                        if(r.sensor.device ==rule.sensor.device&&r.sensor.vname==rule.sensor.vname&&r.user_para&&r.trigger.Split(ops, StringSplitOptions.RemoveEmptyEntries)[0]==p.Value)
                         {
-                            // In merge mode every user-tunable rule on the same device and
-                            // variable is pointed at this one parameter. Replace swaps every
+                            // In merge mode every user-tunable rule on the same device, variable
+                            // and threshold is pointed at this one parameter. Replace swaps every
                             // occurrence of the threshold text, so ">90" with para_1003 becomes
                             // ">para_1003".
                             r.pre_value = p.Value;
@@ -745,8 +745,8 @@ namespace IFTTTUI
                         if(Constants.merge)
                         {
                             // In merge mode one addPara call already rewrites every rule on the
-                            // same sensor variable, so rules whose trigger already holds "para"
-                            // are skipped.
+                            // same sensor variable and threshold, so rules whose trigger already
+                            // holds "para" are skipped.
                             if (Constants.rules[i].user_para&&!Constants.rules[i].trigger.Contains("para"))
                             {
                                 addPara(Constants.rules[i]);
@@ -808,7 +808,7 @@ namespace IFTTTUI
                                     r.edit = true;
                                 r.trigger = r.trigger.Replace(p.Name, p.Value);
                                 ruleID = r.ID;
-                                device = r.sensor.device.Name;
+                                device = r.sensor.device.Name + "_" + r.sensor.device.SN;
                                 if (!Constants.merge)
                                     break;
                             }
@@ -1044,6 +1044,9 @@ namespace IFTTTUI
             if (e.ColumnIndex == 4 && e.RowIndex >=0)
             {
                 string newValue = dataGridView2.Rows[e.RowIndex].Cells["value"].Value.ToString();
+                // A cleared cell gets its threshold back, so the trigger keeps one.
+                if (newValue == "")
+                    dataGridView2.Rows[e.RowIndex].Cells["value"].Value = newValue = preValue;
                 ruleID = dataGridView2.Rows[e.RowIndex].Cells["ID"].Value.ToString();
                 if (preValue != newValue)
                 {
@@ -1063,6 +1066,12 @@ namespace IFTTTUI
         {
             if (e.ColumnIndex == 4 && e.RowIndex >= 0)
             {
+               // A rule with no threshold has nothing to edit.
+               if (dataGridView2.Rows[e.RowIndex].Cells["value"].Value == null)
+               {
+                   e.Cancel = true;
+                   return;
+               }
                ruleID = dataGridView2.Rows[e.RowIndex].Cells["ID"].Value.ToString();
                preValue = dataGridView2.Rows[e.RowIndex].Cells["value"].Value.ToString();
                
@@ -1140,7 +1149,7 @@ namespace IFTTTUI
                     return false;
             }
             
-            return true;
+            return false;
         }
 
         private void dataGridView2_CellMouseEnter(object sender, DataGridViewCellEventArgs e)
@@ -1442,6 +1451,9 @@ namespace IFTTTUI
             }
             else
             {
+                // A sensor rule needs a threshold.
+                if (cont == "")
+                    return;
                 foreach(Sensor s in Constants.sensors)
                 {
                     if(s.device.Name+"_"+s.device.SN ==td&&s.vname==ts.Replace("Sensor_",""))

@@ -56,6 +56,13 @@ namespace IFTTTUI.Tests
             // Rising at most 1 a time unit for up to 3 units, then cooling for at least 1 unit
             // until rule 2 is Ready again, the cooler must start by 25.
             Assert.Equal("25", found[1]);
+
+            // A rule whose id holds "in" and "or" names its parameter the same way.
+            Para named = Threshold("0", "40");
+            named.Name = "para_indoor";
+            c = new Checker();
+            Assert.Equal("fine", c.doCheck(Model(1, named)));
+            Assert.Equal("para_indoor\t25", Assert.Single(c.getPara()));
         }
 
         [Fact]

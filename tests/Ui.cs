@@ -110,6 +110,30 @@ namespace IFTTTUI.Tests
             return messages;
         }
 
+        /// <summary>
+        /// Fills the new-rule row of a checker window and presses its add button.
+        /// </summary>
+        public static void AddRule(Form form, string device, string signal, string threshold, string target, string api)
+        {
+            Field<ComboBox>(form, "cb_trigger_device").SelectedItem = device;
+            Field<ComboBox>(form, "cb_trigger_signal").SelectedItem = signal;
+            Field<TextBox>(form, "tb_trigger").Text = threshold;
+            Field<ComboBox>(form, "cb_action_device").SelectedItem = target;
+            Field<ComboBox>(form, "cb_action_api").SelectedItem = api;
+            Click(form, "lb_addrule_Click");
+        }
+
+        /// <summary>
+        /// Selects the value cell of a row of the checker's rule table, which begins its edit.
+        /// Returns whether the cell is being edited.
+        /// </summary>
+        public static bool SelectValue(Form form, int row)
+        {
+            DataGridView grid = Field<DataGridView>(form, "dataGridView2");
+            grid.CurrentCell = grid.Rows[row].Cells["value"];
+            return grid.IsCurrentCellInEditMode;
+        }
+
         public static T Open<T>() where T : Form
         {
             foreach (Form f in Application.OpenForms)

@@ -32,8 +32,11 @@ namespace IFTTTUI.Tests
             list.Show();
             Ui.Field<RadioButton>(list, "yes_button").Checked = true;
             Label rule1 = Ui.Field<List<Label>>(list, "bedroom_label_list")[0];
-            list.GetType().GetMethod("room_lable_click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(list, new object[] { rule1, System.EventArgs.Empty });
+            // The ventilator rule, shown as 19, stands last in the kitchen; the living room's first
+            // rule is shown as 17.
+            foreach (Label picked in new[] { rule1, Ui.Field<List<Label>>(list, "kitchen_label_list")[7], Ui.Field<List<Label>>(list, "living_label_list")[0] })
+                list.GetType().GetMethod("room_lable_click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(list, new object[] { picked, System.EventArgs.Empty });
             Ui.Click(list, "next_button_Click");
             list.Close();
             // Closing ends the application; its quit message is taken here, not by a later test.
@@ -49,6 +52,8 @@ namespace IFTTTUI.Tests
             XmlElement rule = (XmlElement)q1.GetElementsByTagName("rule")[0];
             Assert.Equal("1", rule.GetAttribute("id"));
             Assert.Equal("IF temperature above 28 in the bedroom THEN turn on the AC-cooler", rule.InnerText);
+            Assert.Equal("19", ((XmlElement)q1.GetElementsByTagName("rule")[1]).GetAttribute("id"));
+            Assert.Equal("17", ((XmlElement)q1.GetElementsByTagName("rule")[2]).GetAttribute("id"));
             Assert.True(double.Parse(q1.GetAttribute("total")) >= double.Parse(q1.GetAttribute("found")));
             Assert.Equal("0", q1.GetAttribute("checker"));
             XmlElement q2 = (XmlElement)questions[1];
