@@ -556,7 +556,8 @@ namespace IFTTTUI
         {
             // This is the same operator split as in repaint2. For trigger "<=27", results[0] is
             // "27", the threshold that becomes the parameter's starting value.
-            string[] results = rule.trigger.Split(new String[]{"<=",">=","==","<",">"}, StringSplitOptions.RemoveEmptyEntries);
+            string[] ops = new String[]{"<=",">=","==","<",">"};
+            string[] results = rule.trigger.Split(ops, StringSplitOptions.RemoveEmptyEntries);
             //add a para obtain from user
             Para para = new Para();
             para.Name = "para_" + rule.ID;
@@ -584,7 +585,7 @@ namespace IFTTTUI
                     // this threshold is rewritten to this one parameter, and each takes this
                     // threshold as pre_value. button12_Click skips rules whose trigger already
                     // names a parameter, so the variable is added only once.
-                    if (r.iftype && r.sensor.device == rule.sensor.device && r.sensor.vname == rule.sensor.vname && r.user_para && r.trigger.Split(new String[]{"<=",">=","==","<",">"}, StringSplitOptions.RemoveEmptyEntries)[0] == para.Value)
+                    if (r.iftype && r.sensor.device == rule.sensor.device && r.sensor.vname == rule.sensor.vname && r.user_para && r.trigger.Split(ops, StringSplitOptions.RemoveEmptyEntries)[0] == para.Value)
                     {
                         r.pre_value = para.Value;
                         // Replace swaps every occurrence of the threshold text, e.g. ">27" becomes
@@ -860,14 +861,14 @@ namespace IFTTTUI
         {
             if (e.ColumnIndex == 4 && e.RowIndex >= 0)
             {
-                // The cell text is captured before editing so CellEndEdit can find it in the
-                // trigger.
                 // A rule with no threshold has nothing to edit.
                 if (dataGridView2.Rows[e.RowIndex].Cells["value"].Value == null)
                 {
                     e.Cancel = true;
                     return;
                 }
+                // The cell text is captured before editing so CellEndEdit can find it in the
+                // trigger.
                 ruleID = dataGridView2.Rows[e.RowIndex].Cells["ID"].Value.ToString();
                 preValue = dataGridView2.Rows[e.RowIndex].Cells["value"].Value.ToString();
             }
