@@ -46,19 +46,16 @@ namespace IFTTTUI
                 relation = "true";
             sw.WriteLine("relation:" + relation + ";");
             sw.WriteLine("automaton");
-            Automata.Automata temp;
             // All declarations are written before any body is printed.
             foreach(Automata.Automata d in Constants.automatas)
             {
-                temp = d;
-                sw.WriteLine(temp.Name + ":" + temp.Name + "(" + temp.bound + ");");
+                sw.WriteLine(d.Name + ":" + d.Name + "(" + d.bound + ");");
             }
 
 
             foreach (Automata.Automata d in Constants.automatas)
             {
-                temp = d;
-                temp.print(sw);
+                d.print(sw);
             }
 
             sw.Write("forbidden={");
@@ -101,10 +98,10 @@ namespace IFTTTUI
         /// </summary>
         public static void translateToAuto()
         {
-            foreach (Device rule in Constants.devices)
+            foreach (Device device in Constants.devices)
             {
                 Automata.Automata d = new Automata.Automata();
-                d.Name = rule.Name + "_" + rule.SN;
+                d.Name = device.Name + "_" + device.SN;
                 // S0 is a dummy initial location where every internal variable has rate 0. Its
                 // "_init" transition moves to the device's real initial mode and sets each
                 // variable to its default.
@@ -113,10 +110,10 @@ namespace IFTTTUI
                 init.Invariant = "true";
                 Automata.Transition d1 = new Automata.Transition();
                 d1.From = "S0";
-                d1.To = rule.getInit();
+                d1.To = device.getInit();
                 d1.Guard = "true";
-                d1.Label = rule.Name + "_" + rule.SN + "_init";
-                foreach (InternalVariable var in rule.InterVariables)
+                d1.Label = device.Name + "_" + device.SN + "_init";
+                foreach (InternalVariable var in device.InterVariables)
                 {
                     d.Variables.Add(var.Name);
                     Assignment assign1 = new Assignment();
@@ -131,7 +128,7 @@ namespace IFTTTUI
                 d.Init = "S0";
 
 
-                foreach (WorkingMode wm in rule.WorkModes)
+                foreach (WorkingMode wm in device.WorkModes)
                 {
                     State s = new State();
                     s.Name = wm.Name;
@@ -143,25 +140,23 @@ namespace IFTTTUI
                     d.States.Add(s);
                 }
 
-                foreach (Transition tran in rule.Transtions)
+                foreach (Transition tran in device.Transtions)
                 {
-                    Transition tmp = tran;
                     Automata.Transition d2 = new Automata.Transition();
-                    d2.From = tmp.StartMode;
-                    d2.To = tmp.EndMode;
+                    d2.From = tran.StartMode;
+                    d2.To = tran.EndMode;
                     // The label is Name_SN_transitionName. A rule automaton reuses this exact
                     // string to synchronise with the transition.
-                    d2.Label = rule.Name + "_" + rule.SN + "_" + tmp.Name;
-                    d2.Guard = tmp.Trigger;
-                    d2.Reset = tmp.Assignments;
+                    d2.Label = device.Name + "_" + device.SN + "_" + tran.Name;
+                    d2.Guard = tran.Trigger;
+                    d2.Reset = tran.Assignments;
                     d.Transiton.Add(d2);
                 }
                 // Each signal actuator gets an extra location that the device passes through
                 // before its end mode.
-                foreach (Transition tran in rule.Attuators)
+                foreach (Transition tran in device.Attuators)
                 {
-                    Transition tmp = tran;
-                    if (tmp.Signal)
+                    if (tran.Signal)
                     {
                         if (!d.Variables.Contains("signal_t"))
                             d.addVar("signal_t");
@@ -169,7 +164,7 @@ namespace IFTTTUI
                         // signal_t grows at rate 1 while its invariant demands 0, so no time can
                         // pass here and the exit transition fires at once.
                         State s = new State();
-                        s.Name = "Signal_" + tmp.Name;
+                        s.Name = "Signal_" + tran.Name;
                         s.Invariant = "signal_t==0";
                         s.FlowList.Add(new ChangeRate("signal_t", "1"));
                         // Only variables already in d.Variables at this point get a frozen rate
@@ -181,9 +176,9 @@ namespace IFTTTUI
                         }
                         d.States.Add(s);
                         Automata.Transition d2 = new Automata.Transition();
-                        d2.From = "Signal_" + tmp.Name;
-                        d2.To = tmp.EndMode;
-                        d2.Label = "Signal_" + rule.Name + "_" + rule.SN + "_" + tmp.Name;
+                        d2.From = "Signal_" + tran.Name;
+                        d2.To = tran.EndMode;
+                        d2.Label = "Signal_" + device.Name + "_" + device.SN + "_" + tran.Name;
                         d2.Guard = "true";
                         d2.Reset.Add(new Assignment("signal_t", "0"));
                         d.Transiton.Add(d2);
@@ -226,8 +221,7 @@ namespace IFTTTUI
                         {
                             foreach (Transition t in Constants.devices[i].Attuators)
                             {
-                                Transition tmp = t;
-                                if (tmp.Name == rule.api && tmp.Signal)
+                                if (t.Name == rule.api && t.Signal)
                                 {
                                     signal = true;
                                     break;
@@ -235,8 +229,7 @@ namespace IFTTTUI
                             }
                             foreach (Transition t in Constants.devices[i].Transtions)
                             {
-                                Transition tmp = t;
-                                if (tmp.Name == rule.api)
+                                if (t.Name == rule.api)
                                 {
                                     signal = false;
                                     break;
@@ -249,10 +242,9 @@ namespace IFTTTUI
                     Transition reserver_trans = null;
                     foreach (Transition t in reserver.Attuators)
                     {
-                        Transition tmp = t;
-                        if (tmp.Name == rule.taretAPI)
+                        if (t.Name == rule.taretAPI)
                         {
-                            reserver_trans = tmp;
+                            reserver_trans = t;
                             break;
                         }
                     }
@@ -311,10 +303,10 @@ namespace IFTTTUI
                     d1.To = "Ready";
                     d1.Guard = "true";
                     d1.Label = d.Name + "_init";
-                    Assignment para = new Assignment();
-                    para.Item = d.Name + "_timer";
-                    para.Value = "0";
-                    d1.Reset.Add(para);
+                    Assignment timerReset = new Assignment();
+                    timerReset.Item = d.Name + "_timer";
+                    timerReset.Value = "0";
+                    d1.Reset.Add(timerReset);
                     d.Transiton.Add(d1);
 
                     Automata.Transition d2 = new Automata.Transition();
@@ -329,7 +321,7 @@ namespace IFTTTUI
                     else
                         d2.Label = rule.device + "_" + rule.api;
                     // The same Assignment object resets the timer on all three edges.
-                    d2.Reset.Add(para);
+                    d2.Reset.Add(timerReset);
                     d.Transiton.Add(d2);
 
                     Automata.Transition d4 = new Automata.Transition();
@@ -337,7 +329,7 @@ namespace IFTTTUI
                     d4.To = "Ready";
                     d4.Guard = d.Name + "_timer>=" + Constants.delay_min;
                     d4.Label = rule.device+"_"+rule.api+"_"+rule.targetDevice+"_"+rule.taretAPI;
-                    d4.Reset.Add(para);
+                    d4.Reset.Add(timerReset);
                     d.Transiton.Add(d4);
                 }
                 else
@@ -363,10 +355,9 @@ namespace IFTTTUI
                     Transition reserver_trans = null;
                     foreach (Transition t in reserver.Attuators)
                     {
-                        Transition tmp = t;
-                        if (tmp.Name == rule.taretAPI)
+                        if (t.Name == rule.taretAPI)
                         {
-                            reserver_trans = tmp;
+                            reserver_trans = t;
                             break;
                         }
                     }
@@ -440,10 +431,10 @@ namespace IFTTTUI
                     d1.To = "Ready";
                     d1.Guard = "true";
                     d1.Label = d.Name + "_init";
-                    Assignment para = new Assignment();
-                    para.Item = d.Name + "_timer";
-                    para.Value = "0";
-                    d1.Reset.Add(para);
+                    Assignment timerReset = new Assignment();
+                    timerReset.Item = d.Name + "_timer";
+                    timerReset.Value = "0";
+                    d1.Reset.Add(timerReset);
                     d.Transiton.Add(d1);
 
                     Automata.Transition d2 = new Automata.Transition();
@@ -456,7 +447,7 @@ namespace IFTTTUI
                         d2.Label = "sensor_" + rule.sensor.device.Name + "_" + rule.sensor.device.SN+ "_" + rule.sensor.vname + "_" + rule.trigger.Replace("<=", "LE").Replace(">=", "GE").Replace("<", "LT").Replace(">", "GT").Replace("!=", "NE").Replace("==", "EQ").Replace("&", "AND") + "_" + Convert.ToInt32(rule.user_para);
                     else
                         d2.Label = "sensor_" + rule.sensor.device.Name + "_" + rule.sensor.device.SN + "_" + rule.sensor.vname + "_" + rule.trigger.Replace("<=", "LE").Replace(">=", "GE").Replace("<", "LT").Replace(">", "GT").Replace("!=", "NE").Replace("==", "EQ").Replace("&", "AND") + "_" + rule.sensor.count;
-                    d2.Reset.Add(para);
+                    d2.Reset.Add(timerReset);
                     d.Transiton.Add(d2);
 
                     Automata.Transition d4 = new Automata.Transition();
@@ -464,7 +455,7 @@ namespace IFTTTUI
                     d4.To = "Ready";
                     d4.Guard = d.Name + "_timer>=" + Constants.delay_min;
                     d4.Label = rule.sensor.device.Name + "_" + rule.sensor.device.SN + "_" + rule.sensor.vname + rule.trigger.Replace("<=", "LE").Replace(">=", "GE").Replace("<", "LT").Replace(">", "GT").Replace("!=", "NE").Replace("==", "EQ").Replace("&", "AND") + "_" + rule.targetDevice + "_" + rule.taretAPI;
-                    d4.Reset.Add(para);
+                    d4.Reset.Add(timerReset);
                     d.Transiton.Add(d4);
 
                 }
