@@ -211,7 +211,7 @@ namespace IFTTTUI
             button15.Visible = false;
             lb_addrule.Visible = false;
             button12.Visible = button14.Visible = true;
-            radioButton1.Visible = radioButton2.Visible = radioButton3.Visible = !true;
+            radioButton1.Visible = radioButton2.Visible = radioButton3.Visible = false;
             dataGridView2.Rows.Clear();
             // The result view shows the value column so thresholds can be edited.
             dataGridView2.Columns[4].Visible = true;
@@ -348,10 +348,8 @@ namespace IFTTTUI
                 }
 
             }
-            foreach (var atem in Constants.automatas)
+            foreach (var auto in Constants.automatas)
             {
-                Automata.Automata auto = atem;
-
                 // This runs in every mode. Trigger automata without a target aim at "Ready", and a
                 // null condition is stored as empty.
                 if (auto.Name.Contains("Trigger") && (auto.target == null || auto.target == ""))
@@ -371,10 +369,8 @@ namespace IFTTTUI
                 string[] results = policy.Split(new string[] { "#" }, StringSplitOptions.RemoveEmptyEntries);
                 if (results.Length == 2)
                 {
-                    foreach (var atem in Constants.automatas)
+                    foreach (var auto in Constants.automatas)
                     {
-                        Automata.Automata auto = atem;
-
                         if (auto.Name == results[0])
                         {
                             auto.target = results[1];
@@ -385,10 +381,8 @@ namespace IFTTTUI
                 }
                 else if (results.Length == 3)
                 {
-                    foreach (var atem in Constants.automatas)
+                    foreach (var auto in Constants.automatas)
                     {
-                        Automata.Automata auto = atem;
-
                         if (auto.Name == results[0])
                         {
                             auto.target = results[1];
@@ -426,9 +420,8 @@ namespace IFTTTUI
             Translation.translateToAuto();
             Translation.translateSensor();
             Translation.translateRule();
-            foreach (var atem in Constants.automatas) 
-            { 
-                Automata.Automata auto = atem; 
+            foreach (var auto in Constants.automatas)
+            {
                 if (path == "Resources/Test/ATC.xml") auto.process2();
                 else auto.process();
             }
@@ -652,9 +645,8 @@ namespace IFTTTUI
                 Translation.translateToAuto();
                 Translation.translateSensor();
                 Translation.translateRule();
-                foreach (var atem in Constants.automatas) 
+                foreach (var auto in Constants.automatas)
                 {
-                    Automata.Automata auto = atem; 
                     if (path == "Resources/Test/ATC.xml") auto.process2();
                     else auto.process();
                 }
