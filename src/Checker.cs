@@ -95,8 +95,8 @@ namespace IFTTTUI
       // one argument.
       string cmd = "bin/bach '" + (path ?? "").Replace("'", "'\\''") + "'";
       string res = "";
-      List<string> clist1;
-      List<string> clist2 = new List<string>();
+      List<string> ranges;
+      List<string> constraints = new List<string>();
       while (true)
       {
         res = docmd(cmd);
@@ -116,9 +116,9 @@ namespace IFTTTUI
           if (Constraint == "false")
             return "error";
           // Constraints pile up across rounds, so each solver call must satisfy every earlier one.
-          clist2.Add(Constraint);
-          clist1 = getParaRange(path);
-          writeSMT(clist1, clist2);
+          constraints.Add(Constraint);
+          ranges = getParaRange(path);
+          writeSMT(ranges, constraints);
           para.Clear();
           para = FindNewPara();
           // An empty list means the solver found no values, or it printed exactly "error".
@@ -175,56 +175,52 @@ namespace IFTTTUI
 
     List<string> getParaRange(string path)
     {
-      List<string> list = new List<string>();
-      string[] strArray = File.ReadAllLines(path);
-      bool flag = false;
-      for (int index = 0; index < strArray.Length; ++index)
+      List<string> ranges = new List<string>();
+      string[] lines = File.ReadAllLines(path);
+      bool inVariables = false;
+      for (int index = 0; index < lines.Length; ++index)
       {
-        if (strArray[index].Contains("relation:"))
+        if (lines[index].Contains("relation:"))
         {
-          flag = false;
+          inVariables = false;
           break;
         }
-        if (flag)
+        if (inVariables)
         {
-          string str1 = "";
-          string str2 = strArray[index].Substring(0, strArray[index].IndexOf(":"));
-          string str3 = strArray[index].Substring(strArray[index].IndexOf("[") + 1, strArray[index].IndexOf("]") - strArray[index].IndexOf("[") - 1).Replace(",", "\t");
+          string name = lines[index].Substring(0, lines[index].IndexOf(":"));
+          string bounds = lines[index].Substring(lines[index].IndexOf("[") + 1, lines[index].IndexOf("]") - lines[index].IndexOf("[") - 1).Replace(",", "\t");
           // A parameter line looks like "p1: 5 in [0,10]" and becomes "p1\t0\t10\t5". The length
           // ends at the space before "in".
-          string str4 = strArray[index].Substring(strArray[index].IndexOf(":") + 1, strArray[index].IndexOf(" in ") - strArray[index].IndexOf(":") - 1).Trim();
-          str1 = str2 + "\t" + str3 + "\t" + str4;
-          list.Add(str1);
+          string value = lines[index].Substring(lines[index].IndexOf(":") + 1, lines[index].IndexOf(" in ") - lines[index].IndexOf(":") - 1).Trim();
+          ranges.Add(name + "\t" + bounds + "\t" + value);
         }
-        // The flag is set after the checks, so the "variable" line itself is never parsed.
-        if (strArray[index] == "variable")
-          flag = true;
+        // inVariables is set after the checks, so the "variable" line itself is never parsed.
+        if (lines[index] == "variable")
+          inVariables = true;
       }
-      return list;
+      return ranges;
     }
 
-    void changParaValue(string path,List<string> list)
+    void changParaValue(string path,List<string> values)
     {
-      string[] strArray = File.ReadAllLines(path);
-      string str1 = "";
-      for (int index = 0; index < list.Count; ++index)
+      string[] lines = File.ReadAllLines(path);
+      for (int index = 0; index < values.Count; ++index)
       {
         // Each solver line holds a name, a tab and the new value.
-        string str2 = list[index].Split('\t')[0];
-        string str3 = list[index].Split('\t')[1];
-        for (int i = 0; i < strArray.Length; ++i)
+        string name = values[index].Split('\t')[0];
+        string value = values[index].Split('\t')[1];
+        for (int i = 0; i < lines.Length; ++i)
         {
-          if (strArray[i].StartsWith(str2 + ":"))
+          if (lines[i].StartsWith(name + ":"))
           {
-            string str4 = strArray[i].Substring(0, strArray[i].IndexOf(":") + 1);
+            string head = lines[i].Substring(0, lines[i].IndexOf(":") + 1);
             // This keeps the text from the space before "in". With value 7, "p1: 5 in [0,10]"
             // becomes "p1:7 in [0,10]".
-            string str5 = strArray[i].Substring(strArray[i].IndexOf(" in "));
-            strArray[i] = str4 + str3 + str5;
+            string rest = lines[i].Substring(lines[i].IndexOf(" in "));
+            lines[i] = head + value + rest;
           }
         }
-        str1 = string.Join("\r\n", strArray);
-        File.WriteAllText(path, str1);
+        File.WriteAllText(path, string.Join("\r\n", lines));
       }
     }
     //解析得到的约束条件
