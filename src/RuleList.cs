@@ -205,20 +205,20 @@ namespace IFTTTUI
                 {
                     //清除
                     string id = findLabel(l).ToString();
-                    int num = 0;
+                    int row = 0;
                     for (int j = 0; j < fixData.Rows.Count; j++)
                     {
                         if (fixData.Rows[j].Cells[0].Value != null)
                         {
-                            String ss = (String)fixData.Rows[j].Cells[0].Value;
+                            String rowId = (String)fixData.Rows[j].Cells[0].Value;
                             // The last row whose Rule ID matches is taken.
-                            if (ss.Equals(id))
+                            if (rowId.Equals(id))
                             {
-                                num = j;
+                                row = j;
                             }
                         }
                     }
-                    fixData.Rows.RemoveAt(num);
+                    fixData.Rows.RemoveAt(row);
                     l.Font = new System.Drawing.Font(l.Font, FontStyle.Regular);
                 }
                 else
@@ -241,33 +241,33 @@ namespace IFTTTUI
         // 查询是哪一个label
         private int findLabel(Label l)
         {
-            int num = 0;
+            int id = 0;
             for (int i = 0; i < bedroom_label_list.Count; i++)
             {
-                num++;
+                id++;
                 if (bedroom_label_list[i] == l)
-                    return num;
+                    return id;
             }
             for (int j = 0; j < bathroom_label_list.Count; j++)
             {
-                num++;
+                id++;
                 if (bathroom_label_list[j] == l)
-                    return num;
+                    return id;
             }
             for (int k = 0; k < kitchen_label_list.Count - 1; k++)
             {
-                num++;
+                id++;
                 if (kitchen_label_list[k] == l)
-                    return num;
+                    return id;
             }
             for (int m = 0; m < living_label_list.Count; m++)
             {
-                num++;
+                id++;
                 if (living_label_list[m] == l)
-                    return num;
+                    return id;
             }
             // The last kitchen label is the ventilator rule, shown as 19 after the living room's.
-            return num + 1;
+            return id + 1;
         }
 
         /// <summary>
@@ -277,11 +277,11 @@ namespace IFTTTUI
         /// </summary>
         private List<String> getAnswerList()
         {
-            List<String> ss = new List<String>();
+            List<String> answers = new List<String>();
             if (yes_button.Checked)
-                ss.Add("yes");
+                answers.Add("yes");
             if (no_button.Checked)
-                ss.Add("no");
+                answers.Add("no");
             for (int i = 0; i < fixData.Rows.Count; i++)
             {
                 if (fixData.Rows[i].Cells[0].Value == null && fixData.Rows[i].Cells[1].Value == null)
@@ -289,17 +289,17 @@ namespace IFTTTUI
                 else
                 {
                     if (fixData.Rows[i].Cells[0].Value != null)
-                        ss.Add(fixData.Rows[i].Cells[0].Value.ToString());
+                        answers.Add(fixData.Rows[i].Cells[0].Value.ToString());
                     else
-                        ss.Add("");
+                        answers.Add("");
                     if (fixData.Rows[i].Cells[1].Value != null)
-                        ss.Add(fixData.Rows[i].Cells[1].Value.ToString());
+                        answers.Add(fixData.Rows[i].Cells[1].Value.ToString());
                     else
-                        ss.Add("");
+                        answers.Add("");
                 }
 
             }
-            return ss;
+            return answers;
         }
         private void quit_button_Click(object sender, EventArgs e)
         {
@@ -403,9 +403,7 @@ namespace IFTTTUI
                 {
                     if (fixData.Rows[j].Cells[0].Value != null)
                     {
-                        String ss = (String)fixData.Rows[j].Cells[0].Value;
                         fixData.Rows.RemoveAt(j);
-
                     }
                 }
                 foreach(Label l in bedroom_label_list)
