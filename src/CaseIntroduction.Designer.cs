@@ -547,7 +547,7 @@ namespace IFTTTUI
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Image = global::IFTTTUI.Properties.Resources.b21c870187ae70a7277fb5f3;
+            this.pictureBox1.Image = global::IFTTTUI.Properties.Resources.floorplan;
             this.pictureBox1.Location = new System.Drawing.Point(12, 12);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(693, 538);

@@ -8,7 +8,7 @@ namespace IFTTTUI.Properties
     /// </summary>
     internal class Resources
     {
-        internal static Bitmap b21c870187ae70a7277fb5f3
+        internal static Bitmap floorplan
         {
             get { return new Bitmap(typeof(Resources).Assembly.GetManifestResourceStream("IFTTTUI.Properties.floorplan.png")); }
         }
